@@ -19,12 +19,12 @@ namespace PhotoRuler.Tests
         [Fact]
         public void LineIsMeasuredAndPlacedOnScreen()
         {
-            var line = new Line(new DPoint(1, 2), new DPoint(4.7, 6));
+            var line = new Line(new DPoint(1, 2), new DPoint(4, 6));
 
-            Assert.Equal(Math.Sqrt(3.7 * 3.7 + 16), line.Length, 12);
-            Assert.Equal(5.0, Line.CalcLength(new DPoint(0, 0), new DPoint(3, 4)));
-            Assert.Equal(new Point(2, 4), line.GetDispBegin(2.0));
-            Assert.Equal(new Point(9, 12), line.GetDispEnd(2.0));
+            Assert.Equal(5.0, line.Length);
+            Assert.Equal(5.0, Line.CalcLength(4, 6, 1, 2));
+            Assert.Equal(new Point(1, 3), line.GetDispBegin(1.5));
+            Assert.Equal(new Point(6, 9), line.GetDispEnd(1.5));
         }
 
         [Fact]
